@@ -9,8 +9,7 @@ using UnityEngine.Video;
 
 public class Host
 {
-    // Engine time of one frame, in seconds.
-    const float Step = 0.125f;
+    const float Step = 0.125f; // engine time of one frame, in seconds
 
     readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
     readonly List<string> loaded = new List<string>();
@@ -34,16 +33,13 @@ public class Host
         var host = new Host(Array.IndexOf(args, "--no-gyro") < 0, Array.IndexOf(args, "--no-ad") < 0);
         Console.WriteLine(host.Status());
         string command;
-        while (!Application.quitting && (command = Console.ReadLine()) != null)
-        {
-            Console.WriteLine(host.Run(command));
-        }
+        while (!Application.quitting && (command = Console.ReadLine()) != null) Console.WriteLine(host.Run(command));
     }
 
-    // Carries out one typed command and tells what a person sees after it.
+    // Carries out one typed command; returns what a person sees after it.
     public string Run(string command)
     {
-        var words = command.Trim().Split(' ');
+        var words = command.Split(' ');
         float seconds;
         if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], out seconds))
         {
@@ -55,12 +51,13 @@ public class Host
             Frame();
             Input.keyDown = KeyCode.None;
         }
-        else if ((command == "ad done" || command == "ad fail") && exitInGame != null)
+        else if (command == "ad done" || command == "ad fail")
         {
-            exitInGame.vrAd.End(command == "ad done");
+            if (exitInGame != null) exitInGame.vrAd.End(command == "ad done");
         }
         else
         {
+            // A button calls a public method of the scene's scripts.
             var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly;
             foreach (var script in scripts)
             {
@@ -82,29 +79,23 @@ public class Host
 
     void LoadRequestedLevel()
     {
-        while (Application.levelToLoad != null)
+        for (var name = Application.levelToLoad; name != null; name = Application.levelToLoad)
         {
-            var name = Application.levelToLoad;
             Application.levelToLoad = null;
             foreach (var script in scripts) script.Run("OnDisable");
             scripts.Clear();
             exitInGame = null;
-            if (name == "First")
-            {
-                scripts.Add(new First());
-            }
-            else if (name == "Menu" || name == "Menu2d")
+            if (name == "First") scripts.Add(new First());
+            if (name.StartsWith("Menu"))
             {
                 hoverSound = new AudioSource();
                 scripts.Add(new Menu { HoverSound = hoverSound });
             }
-            else if (name == "Video")
+            if (name == "Video")
             {
                 head = new GvrHead();
-                exitInGame = new ExitInGame { video = new VideoPlayer { length = 30 } };
-                exitInGame.Canvas1 = new GameObject();
+                exitInGame = new ExitInGame { video = new VideoPlayer { length = 30 }, Canvas1 = new GameObject(), Canvas2 = new GameObject() };
                 exitInGame.Canvas1.SetActive(true);
-                exitInGame.Canvas2 = new GameObject();
                 scripts.Add(exitInGame);
                 scripts.Add(new GyroCheck { GVRScript = head });
             }
@@ -115,21 +106,16 @@ public class Host
         }
     }
 
-    // One line of what a person sees: the scenes loaded since the last line, or the scene shown,
-    // then VR, the video scene's state and what just happened.
+    // The scenes loaded since the last line, or the scene shown; VR; the video scene; what happened.
     public string Status()
     {
-        var line = loaded.Count > 0 ? "loaded " + string.Join(" > ", loaded) : "in " + Application.loadedLevelName;
-        line += " | VR " + (VRSettings.enabled ? "on" : "off");
-        if (VRSettings.loadedDeviceName != "") line += ", device " + VRSettings.loadedDeviceName;
+        var line = (loaded.Count > 0 ? "loaded " + string.Join(" > ", loaded) : "in " + Application.loadedLevelName)
+            + " | VR " + ((VRSettings.enabled ? "on " : "off ") + VRSettings.loadedDeviceName).TrimEnd();
         if (exitInGame != null)
         {
-            var video = exitInGame.video;
-            line += string.Format(" | video {0} {1:0.0} of {2} s", video.isPlaying ? "playing" : "paused", video.time, video.length);
-            if (exitInGame.Canvas1.activeSelf) line += " | Canvas1 shown";
-            if (exitInGame.Canvas2.activeSelf) line += " | Canvas2 shown";
-            line += " | ad " + exitInGame.vrAd.adId + " " + exitInGame.vrAd.state;
-            line += " | tracking position " + (head.trackPosition ? "on" : "off") + ", rotation " + (head.trackRotation ? "on" : "off");
+            line += " | video " + (exitInGame.video.isPlaying ? "playing " : "paused ") + exitInGame.video.time
+                + (exitInGame.Canvas1.activeSelf ? " | Canvas1 shown" : "") + (exitInGame.Canvas2.activeSelf ? " | Canvas2 shown" : "")
+                + " | ad " + exitInGame.vrAd.state + " | tracking position " + head.trackPosition + " rotation " + head.trackRotation;
         }
         if (Application.openedURL != null) line += " | opened " + Application.openedURL;
         if (hoverSound != null && hoverSound.isPlaying) line += " | sound HoverSound";

@@ -1,5 +1,5 @@
-// Stand-in for the Google VR (Cardboard) SDK parts that src/ does not hold: only the members that
-// the scripts use. The real head drives the camera from the phone's sensors; this one keeps its flags.
+// Stand-in for the Google VR (Cardboard) SDK parts that src/ lacks: the head keeps its tracking
+// flags and moves no camera.
 using UnityEngine;
 
 public class GvrHead : MonoBehaviour
@@ -10,7 +10,5 @@ public class GvrHead : MonoBehaviour
 
 namespace Gvr.Internal
 {
-    class ControllerState
-    {
-    }
+    class ControllerState { }
 }

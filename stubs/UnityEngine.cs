@@ -15,7 +15,6 @@ namespace UnityEngine
             invokes.Add((Time.time + time, methodName));
         }
 
-        // Runs the Invoke calls whose time has come.
         internal void RunDueInvokes()
         {
             foreach (var call in invokes.FindAll(c => c.due <= Time.time))
@@ -25,8 +24,7 @@ namespace UnityEngine
             }
         }
 
-        // Runs this script's method of that name, as the engine runs Start or Update; a script
-        // without it is passed over.
+        // Runs this script's method of that name, if it has one, as the engine runs Start or Update.
         internal void Run(string methodName)
         {
             var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -38,34 +36,18 @@ namespace UnityEngine
     public class GameObject
     {
         public bool activeSelf { get; private set; }
-
-        public void SetActive(bool value)
-        {
-            activeSelf = value;
-        }
+        public void SetActive(bool value) { activeSelf = value; }
     }
 
     public class AudioSource
     {
         public bool isPlaying { get; internal set; }
-
-        public void Play()
-        {
-            isPlaying = true;
-        }
+        public void Play() { isPlaying = true; }
     }
 
-    public class Transform
-    {
-    }
-
-    public class RectTransform : Transform
-    {
-    }
-
-    public struct Vector2
-    {
-    }
+    public class Transform { }
+    public class RectTransform : Transform { }
+    public struct Vector2 { }
 
     public static class Time
     {
@@ -75,25 +57,13 @@ namespace UnityEngine
     public static class Application
     {
         public static string loadedLevelName { get; internal set; }
-        internal static string levelToLoad;
-        internal static string openedURL;
+        internal static string levelToLoad, openedURL;
         internal static bool quitting;
 
-        // The scene loads once the current call or frame ends.
-        public static void LoadLevel(string name)
-        {
-            levelToLoad = name;
-        }
-
-        public static void OpenURL(string url)
-        {
-            openedURL = url;
-        }
-
-        public static void Quit()
-        {
-            quitting = true;
-        }
+        // The host loads the scene once the current call or frame ends.
+        public static void LoadLevel(string name) { levelToLoad = name; }
+        public static void OpenURL(string url) { openedURL = url; }
+        public static void Quit() { quitting = true; }
     }
 
     public static class SystemInfo
@@ -105,13 +75,8 @@ namespace UnityEngine
 
     public static class Input
     {
-        // The key down in this frame.
-        internal static KeyCode keyDown;
-
-        public static bool GetKeyDown(KeyCode key)
-        {
-            return key == keyDown;
-        }
+        internal static KeyCode keyDown; // in this frame
+        public static bool GetKeyDown(KeyCode key) { return key == keyDown; }
     }
 }
 
@@ -120,12 +85,8 @@ namespace UnityEngine.VR
     public static class VRSettings
     {
         public static bool enabled;
-        public static string loadedDeviceName { get; internal set; }
-
-        public static void LoadDeviceByName(string deviceName)
-        {
-            loadedDeviceName = deviceName;
-        }
+        public static string loadedDeviceName { get; private set; }
+        public static void LoadDeviceByName(string deviceName) { loadedDeviceName = deviceName; }
     }
 }
 
@@ -140,15 +101,8 @@ namespace UnityEngine.Video
         public double time { get; private set; }
         public double length { get; internal set; }
 
-        public void Play()
-        {
-            isPlaying = true;
-        }
-
-        public void Pause()
-        {
-            isPlaying = false;
-        }
+        public void Play() { isPlaying = true; }
+        public void Pause() { isPlaying = false; }
 
         // Engine time moves a playing video on; at its end it raises loopPointReached once.
         internal void Advance(float seconds)
@@ -162,15 +116,8 @@ namespace UnityEngine.Video
 
 namespace UnityEngine.EventSystems
 {
-    public interface IEventSystemHandler
-    {
-    }
-
-    public class PointerEventData
-    {
-    }
+    public interface IEventSystemHandler { }
+    public class PointerEventData { }
 }
 
-namespace UnityEngine.UI
-{
-}
+namespace UnityEngine.UI { }
