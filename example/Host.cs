@@ -2,6 +2,7 @@
 // scripts as the engine does, and reads typed commands from standard input, one a line.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.VR;
@@ -41,7 +42,7 @@ public class Host
     {
         var words = command.Split(' ');
         float seconds;
-        if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], out seconds))
+        if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
         {
             for (int frames = (int)Math.Round(seconds / Step); frames > 0 && !Application.quitting; frames--) Frame();
         }
