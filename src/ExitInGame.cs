@@ -72,6 +72,7 @@ public class ExitInGame : MonoBehaviour
 
     public void Exit()
     {
+        isDone = true;
         Canvas1.SetActive(false);
         Canvas2.SetActive(true);
 
@@ -88,8 +89,8 @@ public class ExitInGame : MonoBehaviour
     }
 
     /// <summary>
-    /// A failure before the video has ended does nothing, so playback continues; a completed ad
-    /// always leaves to the start scene.
+    /// A failure before the video has ended or been exited does nothing, so playback continues; a
+    /// completed ad always leaves to the start scene.
     /// </summary>
     void OnAdStatusChanged()
     {

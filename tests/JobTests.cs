@@ -61,7 +61,9 @@ public class JobTests
     [Fact]
     public void ExitShowsTheAdOrWithoutOneLoadsFirst()
     {
-        Assert.Contains("video paused 1.125 | Canvas2 shown | ad Showing", Play(true, true, "PlayVRScene", "wait 3", "Exit")[3]);
+        var lines = Play(true, true, "PlayVRScene", "wait 3", "Exit", "ad fail");
+        Assert.Contains("video paused 1.125 | Canvas2 shown | ad Showing", lines[3]);
+        Assert.StartsWith("loaded First > Menu |", lines[4]);
         Assert.StartsWith("loaded First > Menu |", Play(true, false, "PlayVRScene", "Exit")[2]);
     }
 
